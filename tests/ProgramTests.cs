@@ -50,6 +50,8 @@ namespace Tests
         [InlineData("005_Inheritance", "", "Dog: Lesi\nCat: Mica\nAnimal: Lesi\nAnimal: Mica\nAnimal: Dzeki\n")]
         [InlineData("006_HelloWorld", "", "Hello C# world\n2 + 5 = 7\novo je string\novo je string\nOVO JE STRING\n0.5121434243245454213\n"
             + "3 1 6 9 4 \n1 3 4 6 9 \nabc def ghijk \n1 2 3 4 \n5 6 7 8 \n1 2 3 4 \n5 6 7 8 \n")]
+        [InlineData("007_Interface", "", "Av av! Ja sam pas i zovem se: Dzeki\nMjau! Ja sam macka i zovem se: Mica\nJa sam covek i zovem se: Pera\n"
+            + "200\n1500\nBRRRRRRR\n")]
         [InlineData("008_Lambda", "", "4 1 7 8 3 9 \n9 8 7 4 3 1 \n1 3 4 7 8 9 \n1 3 4 7 8 9 \n4 8 \n")]
         [InlineData("009_Matrix", "2 3\n1 2  3\n4   5 6\n3 1\n1\n2\n3\n", "14 \n32 \n")]
         [InlineData("009_Matrix", "2 2\n1 2\n3 4\n3 1\n1\n2\n3\n", "Dimension error!\n")]
