@@ -55,6 +55,7 @@ namespace Tests
         [InlineData("008_Lambda", "", "4 1 7 8 3 9 \n9 8 7 4 3 1 \n1 3 4 7 8 9 \n1 3 4 7 8 9 \n4 8 \n")]
         [InlineData("009_Matrix", "2 3\n1 2  3\n4   5 6\n3 1\n1\n2\n3\n", "14 \n32 \n")]
         [InlineData("009_Matrix", "2 2\n1 2\n3 4\n3 1\n1\n2\n3\n", "Dimension error!\n")]
+        [InlineData("010_mySQL", "", "{ Name = Gladiator, Year = 2000 }\n{ Name = Inception, Year = 2010 }\n")]
         [InlineData("014_Object", "", "True\nTrue\nFalse\nValue: 3\n3\nTrue\nTrue\nTrue\n")]
         [InlineData("015_Parameters", "2\n5\n", "0\nX: 2 Y: 5\nX: 5 Y: 2\nX + Y = 7\nX + Y = 10\n")]
         [InlineData("016_Structure", "", "z1 = 0 + i*0\nz2 = 1.5 + i*2.8\nz1 = 1.5 + i*2.8\nz1 = 0 + i*2.8\nz2 = 1.5 + i*2.8\n"
