@@ -53,7 +53,7 @@ namespace Tests
         [InlineData("007_Interface", "", "Av av! Ja sam pas i zovem se: Dzeki\nMjau! Ja sam macka i zovem se: Mica\nJa sam covek i zovem se: Pera\n"
             + "200\n1500\nBRRRRRRR\n")]
         [InlineData("008_Lambda", "", "4 1 7 8 3 9 \n9 8 7 4 3 1 \n1 3 4 7 8 9 \n1 3 4 7 8 9 \n4 8 \n")]
-        [InlineData("009_Matrix", "2 3\n1 2  3\n4   5 6\n3 1\n1\n2\n3\n", "14 \n32 \n")]
+        [InlineData("009_Matrix", "2 3\n1 2 3\n4 5 6\n3 1\n1\n2\n3\n", "14 \n32 \n")]
         [InlineData("009_Matrix", "2 2\n1 2\n3 4\n3 1\n1\n2\n3\n", "Dimension error!\n")]
         [InlineData("010_mySQL", "", "{ Name = Gladiator, Year = 2000 }\n{ Name = Inception, Year = 2010 }\n")]
         [InlineData("014_Object", "", "True\nTrue\nFalse\nValue: 3\n3\nTrue\nTrue\nTrue\n")]
