@@ -31,7 +31,7 @@ namespace Parameters
         {
             int tmp = x;
             x = y;
-            y = x;
+            y = tmp;
         }
 
         /// <summary>
