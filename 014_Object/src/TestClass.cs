@@ -4,11 +4,11 @@ namespace Object
 {
     class TestClass
     {
-        private int a;
+        private int x;
         public int X
         {
-            get { return a; }
-            set { a = value; }
+            get { return x; }
+            set { x = value; }
         }
 
         public override bool Equals(object obj)
