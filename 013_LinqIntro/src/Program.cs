@@ -107,7 +107,7 @@ namespace LinqIntro
                                 {
                                     Gender = x.Key,
                                     Count = x.Count(),
-                                    Average = x.Average(y => (double)(DateTime.Now.Year - y.YearOfBirth))
+                                    Average = x.Average(y => DateTime.Now.Year - y.YearOfBirth)
                                 });
             foreach (var b in by)
             {
